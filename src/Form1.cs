@@ -1540,7 +1540,7 @@ namespace csSetup
             ExecuteWindowExe(RootPath,"导入用户"+Imp_user+"成功");
         }
         /// <summary>
-        /// Signs in with the user name and password from the connection page. All five values must
+        /// Signs in with the user name and password from the import page. All five values must
         /// be non-blank.
         /// </summary>
         private void button2_Click(object sender, System.EventArgs e)
@@ -1551,8 +1551,8 @@ namespace csSetup
             string FromUser="";
             string ToUser="";
 
-            UserID=TB_UserID.Text;
-            PassWord=TB_PassWord.Text;
+            UserID=TB_Imp_OBVEVEL_User.Text;
+            PassWord=TB_Imp_OBVEVEL_User_Pass.Text;
 
             Imp_dmpFileName=TB_Imp_DmpFileName.Text;
             FromUser=TB_FromUser.Text;

@@ -32,9 +32,23 @@ namespace csSetup.Tests
             get { return Get<WizardControl>("wizardControl1").SelectedIndex; }
         }
 
-        public List<string> Click(string text, DialogResult answer = DialogResult.OK)
+        // Clicks a form button by its name, or a wizard button by its label.
+        public List<string> Click(string nameOrText, DialogResult answer = DialogResult.OK)
         {
-            return Answer(answer, FindButton(Form, text).PerformClick);
+            Control[] named = Form.Controls.Find(nameOrText, true);
+            Button button = named.Length > 0 ? (Button)named[0] : FindButton(Form, nameOrText);
+            return Answer(answer, button.PerformClick);
+        }
+
+        public void Next(int times)
+        {
+            for (int i = 0; i < times; i++) Click("下一步 >");
+        }
+
+        public void Fill(params string[] namesAndTexts)
+        {
+            for (int i = 0; i < namesAndTexts.Length; i += 2)
+                Get<TextBox>(namesAndTexts[i]).Text = namesAndTexts[i + 1];
         }
 
         public static List<string> Answer(DialogResult answer, Action act)
