@@ -51,7 +51,7 @@ namespace csSetup.Tests
                 Get<TextBox>(namesAndTexts[i]).Text = namesAndTexts[i + 1];
         }
 
-        public static List<string> Answer(DialogResult answer, Action act)
+        private static List<string> Answer(DialogResult answer, Action act)
         {
             List<string> texts = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
