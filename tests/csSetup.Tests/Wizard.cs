@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Crownwood.DotNetMagic.Controls;
-using csSetup;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
