@@ -42,7 +42,7 @@ namespace csSetup
 			}
 
 			// Unlike the other methods, this open is outside the try, so an unreadable or locked
-			// path throws to the caller. A failed WriteLine is swallowed after closing.
+			// path throws to the caller. A failed WriteLine is rethrown after closing.
 			StreamWriter sWriter = File.AppendText(pStrPathFileName);
 			try
 			{
@@ -52,6 +52,7 @@ namespace csSetup
 			catch
 			{
 				sWriter.Close();
+				throw;
 			}
 		}
 

@@ -1186,8 +1186,8 @@ namespace csSetup
             SecursePri.Clear();
             SecursePri.Add("@echo on");
             // The batch file signs in with the connection-page credentials and runs the script
-            // through sqlplus's @file syntax. A path containing spaces is passed as written.
-            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @"+RootPath);			
+            // through sqlplus's @file syntax. The path is quoted, so it may contain spaces.
+            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");			
             int j;
             for(j=0;j<SecursePri.Count;j++)
             {
@@ -1262,7 +1262,7 @@ namespace csSetup
             // exits.
             if(TableSpaceName!=null && TableSpaceName!="")
             {
-                SecursePri.Add("drop TABLESPACE "+TableSpaceName+";");
+                SecursePri.Add("drop TABLESPACE \""+TableSpaceName+"\";");
             }
             SecursePri.Add("disconnect;");
             SecursePri.Add("exit;");
@@ -1285,7 +1285,7 @@ namespace csSetup
             ClsReadWriteTxtObj.CreateTextFile(tmpPathFileName);
             SecursePri.Clear();
             SecursePri.Add("@echo on");
-            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @"+RootPath);
+            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
             int j; 
             for(j=0;j<SecursePri.Count;j++)
             {
@@ -1359,7 +1359,7 @@ namespace csSetup
             CommandLine.Add("@echo on");
 
 
-            CommandLine.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @"+RootPath);
+            CommandLine.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
             int j;
             for(j=0;j<CommandLine.Count;j++)
             {
@@ -1450,7 +1450,7 @@ namespace csSetup
             // objects the user owns.
             if(User!=null && User!="")
             {
-                SecursePri.Add("drop user "+User+" cascade;");
+                SecursePri.Add("drop user \""+User+"\" cascade;");
             }
             SecursePri.Add("disconnect;");
             SecursePri.Add("exit;");
@@ -1473,7 +1473,7 @@ namespace csSetup
             ClsReadWriteTxtObj.CreateTextFile(tmpPathFileName);
             SecursePri.Clear();
             SecursePri.Add("@echo off");
-            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @"+RootPath);
+            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
             int j;
             for(j=0;j<SecursePri.Count;j++)
             {
@@ -1724,6 +1724,7 @@ namespace csSetup
             string key_str;
             for(i=0;i<xElem1.ChildNodes.Count;i++)
             {
+                if(xElem1.ChildNodes[i].NodeType!=System.Xml.XmlNodeType.Element) continue;
                 xmlattrcoll=xElem1.ChildNodes[i].Attributes;
                 key_str=xmlattrcoll["key"].Value.ToString();  
                 switch(key_str)

@@ -14,27 +14,27 @@ namespace csSetup
         /// </summary>
         [DllImport("KERNEL32.DLL", EntryPoint="WinExec", SetLastError=true,
 
-        CharSet=CharSet.Unicode, ExactSpelling=true,
+        CharSet=CharSet.Ansi, ExactSpelling=true,
 
         CallingConvention=CallingConvention.StdCall)]
 
-        public static extern bool WinExec(
+        public static extern uint WinExec(
 
         string lpCmdLine,
 
-        long nCmdShow
+        int nCmdShow
 
         );
 
-        [DllImport("shell32.dll", EntryPoint="ShellExecuteA", SetLastError=true,
+        [DllImport("shell32.dll", EntryPoint="ShellExecuteW", SetLastError=true,
 
         CharSet=CharSet.Unicode, ExactSpelling=true,
 
         CallingConvention=CallingConvention.StdCall)]
 
-        public static extern bool ShellExecute(
+        public static extern IntPtr ShellExecute(
 
-        long hwnd,
+        IntPtr hwnd,
 
         string lpOperation,
 
@@ -44,7 +44,7 @@ namespace csSetup
 
         string lpDirectory,
 
-        long nShowCmd
+        int nShowCmd
 
         );
 
@@ -56,9 +56,9 @@ namespace csSetup
 
         public static extern bool GetHandleInformation(
 
-        long hObject,
+        IntPtr hObject,
 
-        long lpdwFlags
+        out uint lpdwFlags
 
         );
 

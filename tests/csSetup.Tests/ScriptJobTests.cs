@@ -14,9 +14,10 @@ namespace csSetup.Tests
                 if (file.EndsWith(".par") || file.EndsWith(".bat")) File.Delete(file);
         }
 
+        // Quoted, so that sqlplus finds the script when the folder's path holds a space.
         private static string Script(string name)
         {
-            return Application.StartupPath + "\\" + name;
+            return "\"" + Application.StartupPath + "\\" + name + "\"";
         }
 
         private static string[] Read(string name)
@@ -53,10 +54,10 @@ namespace csSetup.Tests
             using (Wizard w = Connected())
             {
                 w.Next(2);
-                w.Fill("TB_TS_1", " SPDATA ");
+                w.Fill("TB_TS_1", " spData ");
                 w.Click("button6");
             }
-            Assert.Equal(new[] { "disconnect;", "connect sys/pw@ORCL as sysdba;", "drop TABLESPACE SPDATA;",
+            Assert.Equal(new[] { "disconnect;", "connect sys/pw@ORCL as sysdba;", "drop TABLESPACE \"spData\";",
                 "disconnect;", "exit;" }, Read("dropTableSpace.par"));
             Assert.Equal(new[] { "@echo on", "\"sqlplus\" sys/pw@ORCL @" + Script("dropTableSpace.par") },
                 Read("dropTableSpace.bat"));
@@ -98,10 +99,10 @@ namespace csSetup.Tests
             using (Wizard w = Connected())
             {
                 w.Next(3);
-                w.Fill("TB_OBVEVEL_User", "WFADMIN");
+                w.Fill("TB_OBVEVEL_User", "wfAdmin");
                 w.Click("button8");
             }
-            Assert.Equal(new[] { "disconnect;", "connect sys/pw@ORCL as sysdba;", "drop user WFADMIN cascade;",
+            Assert.Equal(new[] { "disconnect;", "connect sys/pw@ORCL as sysdba;", "drop user \"wfAdmin\" cascade;",
                 "disconnect;", "exit;" }, Read("dropUsers.par"));
             Assert.Equal(new[] { "@echo off", "\"sqlplus\" sys/pw@ORCL @" + Script("dropUsers.par") }, Read("dropUsers.bat"));
         }
