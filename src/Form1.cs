@@ -1122,7 +1122,7 @@ namespace csSetup
             // the startup folder, and then starts the batch file.
             string RootPath = "";
             string tmpPathFileName = "";
-            System.Collections.ArrayList SecursePri = new System.Collections.ArrayList();
+            System.Collections.ArrayList CommandLine = new System.Collections.ArrayList();
 
             string TableSpacePath = "";
             string TableSpaceSize = "";
@@ -1153,21 +1153,21 @@ namespace csSetup
 
 
             //创建物理文件
-            SecursePri.Clear();
+            CommandLine.Clear();
             // The disconnect-then-connect sequence makes the statements run as sysdba, whatever
             // session the batch file opened. The final disconnect and Exit let sqlplus end so the
             // batch window can finish.
-            SecursePri.Add("disconnect;");
-            SecursePri.Add("connect "+UserID+"/"+PassWord+"@"+ServerName+" as sysdba;");
+            CommandLine.Add("disconnect;");
+            CommandLine.Add("connect "+UserID+"/"+PassWord+"@"+ServerName+" as sysdba;");
             // The size box holds megabytes. "100" becomes "SIZE 100M". The quoted name keeps its
             // exact case in Oracle.
-            SecursePri.Add("CREATE TABLESPACE \""+TableSpaceName+"\"  DATAFILE '"+TableSpacePath+"' SIZE "+TableSpaceSize+"M reuse autoextend off;");//创建表空间
-            SecursePri.Add("disconnect;");
-            SecursePri.Add("Exit;");
+            CommandLine.Add("CREATE TABLESPACE \""+TableSpaceName+"\"  DATAFILE '"+TableSpacePath+"' SIZE "+TableSpaceSize+"M reuse autoextend off;");//创建表空间
+            CommandLine.Add("disconnect;");
+            CommandLine.Add("Exit;");
             int i;
-            for(i=0;i<SecursePri.Count;i++)
+            for(i=0;i<CommandLine.Count;i++)
             {
-                ClsReadWriteTxtObj.AppendTextToFile(RootPath,SecursePri[i].ToString());
+                ClsReadWriteTxtObj.AppendTextToFile(RootPath,CommandLine[i].ToString());
             }
 
 			
@@ -1183,15 +1183,15 @@ namespace csSetup
             ClsReadWriteTxtObj=new ClsReadWriteTxt();
             ClsReadWriteTxtObj.DeleteTextFile(tmpPathFileName);
             ClsReadWriteTxtObj.CreateTextFile(tmpPathFileName);
-            SecursePri.Clear();
-            SecursePri.Add("@echo on");
+            CommandLine.Clear();
+            CommandLine.Add("@echo on");
             // The batch file signs in with the connection-page credentials and runs the script
             // through sqlplus's @file syntax. The path is quoted, so it may contain spaces.
-            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");			
+            CommandLine.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");			
             int j;
-            for(j=0;j<SecursePri.Count;j++)
+            for(j=0;j<CommandLine.Count;j++)
             {
-                ClsReadWriteTxtObj.AppendTextToFile(tmpPathFileName,SecursePri[j].ToString());
+                ClsReadWriteTxtObj.AppendTextToFile(tmpPathFileName,CommandLine[j].ToString());
             }
             ExecuteWindowExe(tmpPathFileName,"创建Oracle表空间成功");
         }
@@ -1232,7 +1232,7 @@ namespace csSetup
         {
             string RootPath = "";
             string tmpPathFileName = "";
-            System.Collections.ArrayList SecursePri=new System.Collections.ArrayList();
+            System.Collections.ArrayList CommandLine=new System.Collections.ArrayList();
 			
             string TableSpaceName="";
             string UserID="";
@@ -1255,21 +1255,21 @@ namespace csSetup
             ClsReadWriteTxtObj.CreateTextFile(RootPath);
 
 			
-            SecursePri.Clear();
-            SecursePri.Add("disconnect;");
-            SecursePri.Add("connect "+UserID+"/"+PassWord+"@"+ServerName+" as sysdba;");
+            CommandLine.Clear();
+            CommandLine.Add("disconnect;");
+            CommandLine.Add("connect "+UserID+"/"+PassWord+"@"+ServerName+" as sysdba;");
             // With a blank name, no drop statement is written, but the script still connects and
             // exits.
             if(TableSpaceName!=null && TableSpaceName!="")
             {
-                SecursePri.Add("drop TABLESPACE \""+TableSpaceName+"\";");
+                CommandLine.Add("drop TABLESPACE \""+TableSpaceName+"\";");
             }
-            SecursePri.Add("disconnect;");
-            SecursePri.Add("exit;");
+            CommandLine.Add("disconnect;");
+            CommandLine.Add("exit;");
             int i;
-            for(i=0;i<SecursePri.Count;i++)
+            for(i=0;i<CommandLine.Count;i++)
             {
-                ClsReadWriteTxtObj.AppendTextToFile(RootPath,SecursePri[i].ToString());
+                ClsReadWriteTxtObj.AppendTextToFile(RootPath,CommandLine[i].ToString());
             }
             
             //生成批处理文件，实现dropTableSpace.par到数据库的映射
@@ -1283,13 +1283,13 @@ namespace csSetup
             ClsReadWriteTxtObj=new ClsReadWriteTxt();
             ClsReadWriteTxtObj.DeleteTextFile(tmpPathFileName);
             ClsReadWriteTxtObj.CreateTextFile(tmpPathFileName);
-            SecursePri.Clear();
-            SecursePri.Add("@echo on");
-            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
+            CommandLine.Clear();
+            CommandLine.Add("@echo on");
+            CommandLine.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
             int j; 
-            for(j=0;j<SecursePri.Count;j++)
+            for(j=0;j<CommandLine.Count;j++)
             {
-                ClsReadWriteTxtObj.AppendTextToFile(tmpPathFileName,SecursePri[j].ToString());
+                ClsReadWriteTxtObj.AppendTextToFile(tmpPathFileName,CommandLine[j].ToString());
             }
             ExecuteWindowExe(tmpPathFileName,"删除Oracle表空间成功");
         }
@@ -1418,7 +1418,7 @@ namespace csSetup
         {
             string RootPath = "";
             string tmpPathFileName = "";
-            System.Collections.ArrayList SecursePri=new System.Collections.ArrayList();
+            System.Collections.ArrayList CommandLine=new System.Collections.ArrayList();
 
             string User="";
             string UserID="";
@@ -1443,21 +1443,21 @@ namespace csSetup
         
 
 
-            SecursePri.Clear();
-            SecursePri.Add("disconnect;");
-            SecursePri.Add("connect "+UserID+"/"+PassWord+"@"+ServerName+" as sysdba;");
+            CommandLine.Clear();
+            CommandLine.Add("disconnect;");
+            CommandLine.Add("connect "+UserID+"/"+PassWord+"@"+ServerName+" as sysdba;");
             // With a blank user name, no drop statement is written. Cascade also removes the
             // objects the user owns.
             if(User!=null && User!="")
             {
-                SecursePri.Add("drop user \""+User+"\" cascade;");
+                CommandLine.Add("drop user \""+User+"\" cascade;");
             }
-            SecursePri.Add("disconnect;");
-            SecursePri.Add("exit;");
+            CommandLine.Add("disconnect;");
+            CommandLine.Add("exit;");
             int i;
-            for(i=0;i<SecursePri.Count;i++)
+            for(i=0;i<CommandLine.Count;i++)
             {
-                ClsReadWriteTxtObj.AppendTextToFile(RootPath,SecursePri[i].ToString());
+                ClsReadWriteTxtObj.AppendTextToFile(RootPath,CommandLine[i].ToString());
             }       
 
             //生成批处理文件，实现dropUsers.par到数据库的映射
@@ -1471,13 +1471,13 @@ namespace csSetup
             ClsReadWriteTxtObj=new ClsReadWriteTxt();
             ClsReadWriteTxtObj.DeleteTextFile(tmpPathFileName);
             ClsReadWriteTxtObj.CreateTextFile(tmpPathFileName);
-            SecursePri.Clear();
-            SecursePri.Add("@echo off");
-            SecursePri.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
+            CommandLine.Clear();
+            CommandLine.Add("@echo off");
+            CommandLine.Add("\"sqlplus\" "+UserID+"/"+PassWord+"@"+ServerName+" @\""+RootPath+"\"");
             int j;
-            for(j=0;j<SecursePri.Count;j++)
+            for(j=0;j<CommandLine.Count;j++)
             {
-                ClsReadWriteTxtObj.AppendTextToFile(tmpPathFileName,SecursePri[j].ToString());
+                ClsReadWriteTxtObj.AppendTextToFile(tmpPathFileName,CommandLine[j].ToString());
             }     
             ExecuteWindowExe(tmpPathFileName,"删除用户DALRINOR,WFADMIN成功");
         }
@@ -1595,7 +1595,7 @@ namespace csSetup
         /// Builds one exp command in Exp_User&lt;name&gt;.bat. The owner list is passed as written,
         /// comma-separated, for example "A,B".
         /// </summary>
-        public void ExportUsers(string Exp_user,string Exp_pass,string Exp_dmpFileName,string Exp_OwerList)
+        public void ExportUsers(string Exp_user,string Exp_pass,string Exp_dmpFileName,string Exp_OwnerList)
         {
             string RootPath = "";
             System.Collections.ArrayList CommandLine=new System.Collections.ArrayList();
@@ -1613,14 +1613,14 @@ namespace csSetup
             ClsReadWriteTxtObj.DeleteTextFile(RootPath);
             ClsReadWriteTxtObj.CreateTextFile(RootPath);
             CommandLine.Clear();
-            CommandLine.Add("Exp "+Exp_user+"/"+Exp_pass+"@"+ServerName+"  file="+Exp_dmpFileName+" Full=N  owner="+Exp_OwerList+" Rows=Y;"); 
+            CommandLine.Add("Exp "+Exp_user+"/"+Exp_pass+"@"+ServerName+"  file="+Exp_dmpFileName+" Full=N  owner="+Exp_OwnerList+" Rows=Y;"); 
             int i;
             for(i=0;i<CommandLine.Count;i++)
             {
                 ClsReadWriteTxtObj.AppendTextToFile(RootPath,CommandLine[i].ToString());
             }        
 
-            ExecuteWindowExe(RootPath,"导出用户列表"+Exp_OwerList+"规划数据库备份成功");
+            ExecuteWindowExe(RootPath,"导出用户列表"+Exp_OwnerList+"规划数据库备份成功");
         }
 
         /// <summary>
