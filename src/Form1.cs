@@ -992,7 +992,7 @@ namespace csSetup
                 }
                 catch(Exception ee)
                 {
-                    System.Windows.Forms.MessageBox.Show(ee.Message.ToString()); 
+                    System.Windows.Forms.MessageBox.Show(ee.Message); 
                 }
             }
             else if(wizardControl1.SelectedIndex==5)//导出用户列表
@@ -1004,7 +1004,7 @@ namespace csSetup
                 }
                 catch(Exception ee)
                 {
-                    System.Windows.Forms.MessageBox.Show(ee.Message.ToString()); 
+                    System.Windows.Forms.MessageBox.Show(ee.Message); 
                 }
 
             }
@@ -1017,7 +1017,7 @@ namespace csSetup
                 }
                 catch(Exception ee)
                 {
-                    System.Windows.Forms.MessageBox.Show(ee.Message.ToString()); 
+                    System.Windows.Forms.MessageBox.Show(ee.Message); 
                 }
 
 
@@ -1493,10 +1493,9 @@ namespace csSetup
         /// </summary>
         public void ExecuteWindowExe(string PathFileName,string Message)
         {
-            string cmd_file=PathFileName;
             try
             {
-                System.Diagnostics.Process proc = System.Diagnostics.Process.Start(cmd_file);
+                System.Diagnostics.Process proc = System.Diagnostics.Process.Start(PathFileName);
                 proc.Close();
             }
             catch(Exception ee)
@@ -1726,7 +1725,7 @@ namespace csSetup
             {
                 if(xElem1.ChildNodes[i].NodeType!=System.Xml.XmlNodeType.Element) continue;
                 xmlattrcoll=xElem1.ChildNodes[i].Attributes;
-                key_str=xmlattrcoll["key"].Value.ToString();  
+                key_str=xmlattrcoll["key"].Value;  
                 switch(key_str)
                 {
                     case "TestUser":
@@ -1799,7 +1798,7 @@ namespace csSetup
             Result = SF.ShowDialog();
             if (Result ==System.Windows.Forms.DialogResult.OK)
             {   
-                TB_OBVEVEL_PATH.Text = SF.FileName.ToString();
+                TB_OBVEVEL_PATH.Text = SF.FileName;
             }
         }
 
@@ -1812,7 +1811,7 @@ namespace csSetup
             Result = OF.ShowDialog();
             if (Result ==System.Windows.Forms.DialogResult.OK)
             {   
-                TB_Imp_DmpFileName.Text = OF.FileName.ToString();
+                TB_Imp_DmpFileName.Text = OF.FileName;
             }
         }
 
@@ -1822,7 +1821,7 @@ namespace csSetup
             Result = SF.ShowDialog();
             if (Result ==System.Windows.Forms.DialogResult.OK)
             {   
-                TB_Exp_DmpFileName.Text = SF.FileName.ToString();
+                TB_Exp_DmpFileName.Text = SF.FileName;
             }
         }
 
